@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using Brimeto.Brasatec.DriverCommon;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge;
+using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
+using Brimeto.Brasatec.Interfaces.Scanner;
+
+
+namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
+{
+    /// <summary>
+    /// Preset resolution built on the speed adapter, so frequency and vertical speed still come
+    /// from the same device handle.
+    /// </summary>
+    internal class ResolutionPresetSpeed : ResolutionSpeed, Interfaces.Scanner.IResolutionPreset
+    {
+        public ResolutionPresetSpeed(IScanResolutionProxy proxyObject)
+            : base(proxyObject)
+        {
+            // Only sub level zero is offered, and SubLevel is kept locally and never sent to the
+            // device.
+            ListSupportedSubLevel = new[] { 0 };
+            SubLevel = 0;
+        }
+
+        public override Interfaces.Scanner.ResolutionType ResolutionType =>
+            Interfaces.Scanner.ResolutionType.PresetSpeed;
+
+        public IEnumerable<Interfaces.Scanner.PresetType> ListSupportedPresetTypes
+        {
+            get
+            {
+                // Each preset reported by the device is translated through the map; a device value
+                // with no entry in the table is left to the map's own handling.
+                var presetList = ResolutionPresetProxy.listSupportedPresetTypes();
+                foreach (var p in presetList)
+                {
+                    yield return PresetTypeMap.Map.MapValueToKey(p);
+                }
+            }
+        }
+
+        private IResolutionPresetProxy ResolutionPresetProxy =>
+            IScanResolutionProxy.getResolutionPreset(ProxyObject);
+
+        public PresetType PresetType
+        {
+            // Both directions go through the same table, so a preset read back after a write maps
+            // to the same value.
+            get => PresetTypeMap.Map.MapValueToKey(ResolutionPresetProxy.getPresetType());
+
+            set => ResolutionPresetProxy.setPresetType(PresetTypeMap.Map.MapKeyToValue(value));
+        }
+
+        public IEnumerable<int> ListSupportedSubLevel { get; }
+
+        public int SubLevel { get; set; }
+
+        bool IEquatable<IScanResolution>.Equals(IScanResolution other)
+        {
+            {
+                // Type is compared first, which also keeps preset-speed from equalling
+                // preset-angular with the same preset.
+                if (other.ResolutionType != this.ResolutionType) return false;
+                if (!(other is IResolutionPreset) ||
+                    (other as IResolutionPreset).PresetType != PresetType) return false;
+                // Remaining comparison is left to the speed base class.
+                return base.Equals(other);
+            }
+        }
+
+        /// <summary>
+        /// One-to-one table between driver-layer presets and device presets; adding a preset needs
+        /// an entry here and in the angular copy.
+        /// </summary>
+        private class PresetTypeMap : MappingTable<PresetTypeMap, PresetType, PresetTypeProxy>
+        {
+            protected override void Fill()
+            {
+                Add(Interfaces.Scanner.PresetType.Coarse, PresetTypeProxy.PresetType_Coarse);
+                Add(Interfaces.Scanner.PresetType.Fine, PresetTypeProxy.PresetType_Fine);
+                Add(Interfaces.Scanner.PresetType.Standard, PresetTypeProxy.PresetType_Standard);
+                Add(Interfaces.Scanner.PresetType.SuperFine, PresetTypeProxy.PresetType_SuperFine);
+            }
+        }
+    }
+}
