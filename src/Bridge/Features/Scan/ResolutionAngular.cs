@@ -1,6 +1,7 @@
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
+using Brimeto.Brasatec.Interfaces.Utilities.Types;
 
 namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 {

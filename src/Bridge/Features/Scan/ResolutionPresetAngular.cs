@@ -23,7 +23,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
         }
 
         public override Interfaces.Scanner.ResolutionType ResolutionType =>
-            Interfaces.Scanner.ResolutionType.Preset;
+            Interfaces.Scanner.ResolutionType.PresetAngles;
         public IEnumerable<Interfaces.Scanner.PresetType> ListSupportedPresetTypes
         {
             get

@@ -1,0 +1,33 @@
+using System;
+using Brimeto.Brasatec.Interfaces.Scanner;
+
+namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
+{
+	public abstract class BrasatecScannerBase
+	{
+		protected BrasatecScannerBase(SensorBase sensor)
+		{
+			Sensor = sensor;
+		}
+
+		protected SensorBase Sensor { get; }
+
+		public abstract event EventHandler<ScanDataEventArgs> ScanData;
+
+		public abstract event EventHandler<ScanProgressEventArgs> ScanProgress;
+
+		public abstract event EventHandler<ScanStateChangeEventArgs> ScanStateChanged;
+
+		public abstract void StartScan(IScanParameter scanParameter);
+
+		public abstract void StopScan();
+
+		public abstract void SuspendScan();
+
+		public abstract void ResumeScan();
+
+		public abstract ScanState ScanningState { get; protected set; }
+
+		public abstract IScanParameter CreateScanParameter();
+	}
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
+{
+	public interface IEventInvokeQueue<TEventArgs>
+	{
+		void Enqueue(TEventArgs eventArgs);
+	}
+}

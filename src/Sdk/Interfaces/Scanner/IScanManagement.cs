@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.Scanner
+{
+	public interface IScanManagement
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Brimeto.Brasatec.Interfaces.Scanner
+{
+	public enum PresetType
+	{
+		Coarse,
+		Standard,
+		Fine,
+		SuperFine
+	}
+}

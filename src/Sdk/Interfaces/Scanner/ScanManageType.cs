@@ -1,0 +1,7 @@
+namespace Brimeto.Brasatec.Interfaces.Scanner
+{
+	public enum ScanManageType
+	{
+		ExternalStorage
+	}
+}

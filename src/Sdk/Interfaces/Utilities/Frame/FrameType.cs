@@ -1,0 +1,8 @@
+namespace Brimeto.Brasatec.Interfaces.Utilities.Frame
+{
+	public enum FrameType
+	{
+		FullDome,
+		Rectangle
+	}
+}

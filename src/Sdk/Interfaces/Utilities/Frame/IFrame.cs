@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.Interfaces.Utilities.Frame
+{
+	public interface IFrame
+	{
+	}
+}
