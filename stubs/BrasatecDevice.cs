@@ -176,8 +176,9 @@ namespace Brimeto.Brasatec.DriverProxy.Stubs
 					Send(ProgressListeners, new ScanProgressUpdate(plan.EstimateAfter(scanned), 100.0 * scanned / plan.Predicted));
 
 					var due = DateTime.UtcNow.AddSeconds(rows / plan.Rate);
-					while(State == ScanStateProxy.ScanState_Running && DateTime.UtcNow < due)
-						Monitor.Wait(Native.Sync, due - DateTime.UtcNow);
+					TimeSpan left;
+					while(State == ScanStateProxy.ScanState_Running && (left = due - DateTime.UtcNow) > TimeSpan.Zero)
+						Monitor.Wait(Native.Sync, left);
 				}
 
 				file?.Dispose();

@@ -12,9 +12,12 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Tests
 	public class ParameterTests : ScannerTest
 	{
 		[Fact]
-		public void ScannerAtRestIsIdle()
+		public void ScanningStateReadsTheDriverWhileConnected()
 		{
 			Assert.Equal(ScanState.Idle, Scanner.ScanningState);
+
+			Driver.Dispose();
+			Assert.Throws<InvalidOperationException>(() => Scanner.ScanningState);
 		}
 
 		[Fact]
