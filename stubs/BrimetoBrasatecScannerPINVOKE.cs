@@ -99,7 +99,7 @@ internal class BrimetoBrasatecScannerPINVOKE {
 
   public static double ScanProgressUpdateProxy_getPercentageDone(HandleRef self) { return Native.Call(() => Native.Get<ScanProgressUpdate>(self).PercentageDone); }
 
-  public static IntPtr new_ScanDataUpdateProxy(HandleRef pointSet, int pointFormatType) { return Native.Call(() => Native.HandleOf(new ScanDataUpdate(new PointVector(Native.Get<PointVector>(pointSet).Points).Points, (PointFormatTypeProxy)pointFormatType))); }
+  public static IntPtr new_ScanDataUpdateProxy(HandleRef pointSet, int pointFormatType) { return Native.Call(() => Native.HandleOf(new ScanDataUpdate(Native.Get<PointVector>(pointSet).Points.Select(p => p.Copy<ScanPoint>()).ToList(), (PointFormatTypeProxy)pointFormatType))); }
 
   public static void delete_ScanDataUpdateProxy(HandleRef self) { Native.Call(() => Native.Delete(self)); }
 
@@ -268,7 +268,7 @@ internal class BrimetoBrasatecScannerPINVOKE {
 
   public static uint PresetTypeVector_size(HandleRef self) { return Native.Call(() => (uint)Native.Get<EnumVector>(self).Items.Length); }
 
-  public static int PresetTypeVector_getitem(HandleRef self, int index) { return Native.Call(() => Native.Get<EnumVector>(self)[index]); }
+  public static int PresetTypeVector_getitem(HandleRef self, int index) { return Native.Call(() => Native.At(Native.Get<EnumVector>(self).Items, index)); }
 
   public static IntPtr new_ResolutionTypeVector() { return Native.Call(() => Native.HandleOf(new EnumVector())); }
 
@@ -276,7 +276,7 @@ internal class BrimetoBrasatecScannerPINVOKE {
 
   public static uint ResolutionTypeVector_size(HandleRef self) { return Native.Call(() => (uint)Native.Get<EnumVector>(self).Items.Length); }
 
-  public static int ResolutionTypeVector_getitem(HandleRef self, int index) { return Native.Call(() => Native.Get<EnumVector>(self)[index]); }
+  public static int ResolutionTypeVector_getitem(HandleRef self, int index) { return Native.Call(() => Native.At(Native.Get<EnumVector>(self).Items, index)); }
 
   public static IntPtr new_PointFormatTypeVector() { return Native.Call(() => Native.HandleOf(new EnumVector())); }
 
@@ -284,7 +284,7 @@ internal class BrimetoBrasatecScannerPINVOKE {
 
   public static uint PointFormatTypeVector_size(HandleRef self) { return Native.Call(() => (uint)Native.Get<EnumVector>(self).Items.Length); }
 
-  public static int PointFormatTypeVector_getitem(HandleRef self, int index) { return Native.Call(() => Native.Get<EnumVector>(self)[index]); }
+  public static int PointFormatTypeVector_getitem(HandleRef self, int index) { return Native.Call(() => Native.At(Native.Get<EnumVector>(self).Items, index)); }
 
   public static IntPtr new_FrameTypeVectorScanner() { return Native.Call(() => Native.HandleOf(new EnumVector())); }
 
@@ -292,7 +292,7 @@ internal class BrimetoBrasatecScannerPINVOKE {
 
   public static uint FrameTypeVectorScanner_size(HandleRef self) { return Native.Call(() => (uint)Native.Get<EnumVector>(self).Items.Length); }
 
-  public static int FrameTypeVectorScanner_getitem(HandleRef self, int index) { return Native.Call(() => Native.Get<EnumVector>(self)[index]); }
+  public static int FrameTypeVectorScanner_getitem(HandleRef self, int index) { return Native.Call(() => Native.At(Native.Get<EnumVector>(self).Items, index)); }
 
   public static IntPtr new_I3DPointVectorSCANNER() { return Native.Call(() => Native.HandleOf(new PointVector(new ScanPoint[0]))); }
 
@@ -300,13 +300,7 @@ internal class BrimetoBrasatecScannerPINVOKE {
 
   public static uint I3DPointVectorSCANNER_size(HandleRef self) { return Native.Call(() => (uint)Native.Get<PointVector>(self).Points.Count); }
 
-  public static IntPtr I3DPointVectorSCANNER_getitem(HandleRef self, int index) {
-    return Native.Call(() => {
-      var points = Native.Get<PointVector>(self).Points;
-      if (index < 0 || index >= points.Count) throw new ArgumentOutOfRangeException("index", index, "Index out of range");
-      return Native.HandleOf(points[index]);
-    });
-  }
+  public static IntPtr I3DPointVectorSCANNER_getitem(HandleRef self, int index) { return Native.Call(() => Native.HandleOf(Native.At(Native.Get<PointVector>(self).Points, index))); }
 
   // Points with luminance, and with luminance and colour
 

@@ -130,6 +130,13 @@ namespace Brimeto.Brasatec.DriverProxy.Stubs
 			return result != null && (isOfKind == null || isOfKind(result)) ? handle.Handle : IntPtr.Zero;
 		}
 
+		internal static T At<T>(IReadOnlyList<T> items, int index)
+		{
+			if(index < 0 || index >= items.Count)
+				throw new ArgumentOutOfRangeException("index", index, "Index out of range");
+			return items[index];
+		}
+
 		internal static void Delete(HandleRef handle)
 		{
 			Release(Get<NativeObject>(handle));

@@ -13,7 +13,6 @@ namespace Brimeto.Brasatec.DriverProxy.Stubs
 	{
 		internal ScanFrame(FrameTypeProxy type)
 		{
-			Type = type;
 			switch(type)
 			{
 				case FrameTypeProxy.FrameType_FullDome:
@@ -34,8 +33,6 @@ namespace Brimeto.Brasatec.DriverProxy.Stubs
 					throw new ArgumentOutOfRangeException("type", type, "Unknown frame type");
 			}
 		}
-
-		internal FrameTypeProxy Type { get; }
 
 		internal double HorizontalStart { get; }
 
@@ -437,16 +434,6 @@ namespace Brimeto.Brasatec.DriverProxy.Stubs
 		}
 
 		internal int[] Items { get; }
-
-		internal int this[int index]
-		{
-			get
-			{
-				if(index < 0 || index >= Items.Length)
-					throw new ArgumentOutOfRangeException("index", index, "Index out of range");
-				return Items[index];
-			}
-		}
 	}
 
 	internal sealed class ScanStateUpdate : NativeObject

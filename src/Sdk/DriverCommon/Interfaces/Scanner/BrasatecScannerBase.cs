@@ -5,12 +5,13 @@ namespace Brimeto.Brasatec.DriverCommon.Interfaces.Scanner
 {
 	public abstract class BrasatecScannerBase
 	{
+		/// <summary>
+		/// The sensor raises this feature's events; the feature hands it to its listener containers itself.
+		/// </summary>
 		protected BrasatecScannerBase(SensorBase sensor)
 		{
-			Sensor = sensor;
-		}
 
-		protected SensorBase Sensor { get; }
+		}
 
 		public abstract event EventHandler<ScanDataEventArgs> ScanData;
 
