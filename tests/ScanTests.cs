@@ -62,6 +62,23 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Tests
 		}
 
 		[Fact]
+		public void PlainCartesianScanDeliversItsPoints()
+		{
+			var points = new ConcurrentQueue<I3DPoint>();
+			Scanner.ScanData += (sender, e) =>
+			{
+				foreach(var point in e.Points)
+					points.Enqueue(point);
+			};
+
+			Scanner.StartScan(SmallScan(PointFormatType.Cartesian3DPoint));
+			WaitFor(_states, s => s == ScanState.Idle);
+
+			Assert.NotEmpty(points);
+			Assert.All(points, p => Assert.IsType<Cartesian3DPoint>(p));
+		}
+
+		[Fact]
 		public void ScanKeepsToTheLimitsAndStoresRgbPointsInTheFolder()
 		{
 			var points = new ConcurrentQueue<Cartesian3DPointLuminanceRgb>();

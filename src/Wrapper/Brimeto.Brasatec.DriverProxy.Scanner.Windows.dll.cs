@@ -183,6 +183,8 @@ public class IScanDataListenerProxy : IDisposable {
     lock(directorMap0) {
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated)
+      _gcHandle.Free();
   }
 
   /// <summary>
@@ -210,9 +212,9 @@ public class IScanDataListenerProxy : IDisposable {
         break;
       }
     }
-    // Only the declaring type of that first match is tested. It must be this proxy type or a type
-    // assignable to it.
-    bool hasDerivedMethod = methodInfo != null && typeof(IScanDataListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only the declaring type of that first match is tested. It must be a type derived from this
+    // proxy type, so the base method itself does not count.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IScanDataListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -606,6 +608,8 @@ public class IScanProgressListenerProxy : IDisposable {
     lock(directorMap0) {
       directorMap0.Remove(swigCPtr.Handle);
     }
+    if (_gcHandle.IsAllocated)
+      _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
@@ -629,7 +633,7 @@ public class IScanProgressListenerProxy : IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IScanProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IScanProgressListenerProxy));
     return hasDerivedMethod;
   }
 

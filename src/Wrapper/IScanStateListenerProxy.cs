@@ -88,11 +88,13 @@ public class IScanStateListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock (directorMap0)
       directorMap0.Remove((IntPtr)swigCPtr);
+    if (_gcHandle.IsAllocated)
+      _gcHandle.Free();
   }
 
   /// <summary>
-  /// Accepts a method only if it matches by name and exact parameter types and is declared on this
-  /// class or a subclass.
+  /// Accepts a method only if it matches by name and exact parameter types and is declared on a
+  /// subclass of this class.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
     global::System.Reflection.MethodInfo methodInfo = this.GetType().GetMethods(
@@ -100,7 +102,7 @@ public class IScanStateListenerProxy : IDisposable {
       global::System.Reflection.BindingFlags.NonPublic |
       global::System.Reflection.BindingFlags.Instance).FirstOrDefault(m => m.Name == methodName &&
         m.GetParameters().Select(p => p.ParameterType).SequenceEqual(methodTypes));
-    return methodInfo != null && typeof(IScanStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IScanStateListenerProxy));
   }
 
   /// <summary>

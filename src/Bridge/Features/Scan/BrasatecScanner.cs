@@ -203,11 +203,13 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 			{
 				foreach(I3DPointProxy p in pointSet)
 				{
-					// Only the luminance and luminance+RGB formats produce points. Points in the
-					// plain Cartesian format, or any other format, are skipped, so such a set
-					// enumerates as empty.
+					// Each point is converted for its format; points of any other format are skipped.
 					switch(pointFormatType)
 					{
+						case PointFormatTypeProxy.PointFormat_CartesianCoordinates:
+							var cartesian3DPointProxy0 = I3DPointProxy.getCartesian3DPoint(p);
+							yield return new Cartesian3DPoint(cartesian3DPointProxy0.getX(), cartesian3DPointProxy0.getY(), cartesian3DPointProxy0.getZ());
+							break;
 						case PointFormatTypeProxy.PointFormat_CartesianCoordinatesAndLuminance:
 							var cartesian3DPointProxy = I3DPointProxy.getCartesian3DPoint(p);
 							var luminanceProxy = I2DPointProxy.getLuminance(p);

@@ -58,7 +58,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
             {
                 // Type is compared first, which keeps preset-angular from equalling preset-speed
                 // with the same preset.
-                if (other.ResolutionType != this.ResolutionType) return false;
+                if (other == null || other.ResolutionType != this.ResolutionType) return false;
                 if (!(other is IResolutionPreset) ||
                     (other as IResolutionPreset).PresetType != this.PresetType) return false;
                 // Remaining comparison is left to the angular base class.

@@ -61,7 +61,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
             {
                 // Type is compared first, which also keeps preset-speed from equalling
                 // preset-angular with the same preset.
-                if (other.ResolutionType != this.ResolutionType) return false;
+                if (other == null || other.ResolutionType != this.ResolutionType) return false;
                 if (!(other is IResolutionPreset) ||
                     (other as IResolutionPreset).PresetType != PresetType) return false;
                 // Remaining comparison is left to the speed base class.

@@ -1,22 +1,12 @@
-using Brimeto.Brasatec.Interfaces.Utilities.Point;
-
 namespace Brimeto.Brasatec.Interfaces.Scanner.Points
 {
-	public class Cartesian3DPointAndLuminance : I3DPoint
+	public class Cartesian3DPointAndLuminance : Cartesian3DPoint
 	{
 		public Cartesian3DPointAndLuminance(double x, double y, double z, byte luminance)
+			: base(x, y, z)
 		{
-			X = x;
-			Y = y;
-			Z = z;
 			Luminance = luminance;
 		}
-
-		public double X { get; }
-
-		public double Y { get; }
-
-		public double Z { get; }
 
 		public byte Luminance { get; }
 	}
