@@ -54,7 +54,7 @@ public class ScanDataUpdateProxy : IDisposable {
     return (int)this.swigCPtr.Handle.ToInt64();
   }
 
-  public ScanDataUpdateProxy(I3DPointVectorSCANNER pointSet, PointFormatTypeProxy pointFormateType) : this(BrimetoBrasatecScannerPINVOKE.new_ScanDataUpdateProxy(I3DPointVectorSCANNER.getCPtr(pointSet), (int)pointFormateType), true) {
+  public ScanDataUpdateProxy(I3DPointVectorSCANNER pointSet, PointFormatTypeProxy pointFormatType) : this(BrimetoBrasatecScannerPINVOKE.new_ScanDataUpdateProxy(I3DPointVectorSCANNER.getCPtr(pointSet), (int)pointFormatType), true) {
     if (BrimetoBrasatecScannerPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecScannerPINVOKE.SWIGPendingException.Retrieve();
   }
 

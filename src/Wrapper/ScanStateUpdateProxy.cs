@@ -52,7 +52,7 @@ public class ScanStateUpdateProxy : IDisposable {
   /// <summary>
   /// The state crosses as its int value, and this wrapper owns the new native object.
   /// </summary>
-  public ScanStateUpdateProxy(ScanStateProxy scanSate) : this(BrimetoBrasatecScannerPINVOKE.new_ScanStateUpdateProxy((int)scanSate), true) {
+  public ScanStateUpdateProxy(ScanStateProxy scanState) : this(BrimetoBrasatecScannerPINVOKE.new_ScanStateUpdateProxy((int)scanState), true) {
     if (BrimetoBrasatecScannerPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecScannerPINVOKE.SWIGPendingException.Retrieve();
   }
 

@@ -66,7 +66,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
         private IResolutionAngularProxy ResolutionAngularProxy => IScanResolutionProxy.getResolutionAngular(ProxyObject);
 
         /// <summary>
-        /// IScanResolution properties are not upated in this proxy because they are defined by its
+        /// IScanResolution properties are not updated in this proxy because they are defined by its
         /// children
         /// </summary>
         public void UpdateFromProxy()

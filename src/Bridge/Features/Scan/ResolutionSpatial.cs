@@ -37,7 +37,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
         public IScanResolutionProxy ProxyObject { get; }
 
         /// <summary>
-        /// IScanResolution properties are not upated in this proxy because they are defined by its
+        /// IScanResolution properties are not updated in this proxy because they are defined by its
         /// children
         /// </summary>
         public void UpdateFromProxy()

@@ -97,12 +97,12 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 			{
 				// Only external storage managers are applied. Any other value, including null, is
 				// ignored without error.
-				var iManagementPath = value as IManagementExternalStorage;
-				if (iManagementPath != null)
+				var externalStorage = value as IManagementExternalStorage;
+				if (externalStorage != null)
 				{
-					_manager = iManagementPath;
-					ProxyObject.setScanFilePath(iManagementPath.ScanFileFolder);
-					ProxyObject.setScanLimit(iManagementPath.ScanLimit.MinimumDistance, iManagementPath.ScanLimit.MaximumDistance);
+					_manager = externalStorage;
+					ProxyObject.setScanFilePath(externalStorage.ScanFileFolder);
+					ProxyObject.setScanLimit(externalStorage.ScanLimit.MinimumDistance, externalStorage.ScanLimit.MaximumDistance);
 				}
 			}
 		}
