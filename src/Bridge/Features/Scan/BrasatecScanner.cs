@@ -31,11 +31,11 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 			// Each container registers its listener with the proxy through the add and remove
 			// delegates given here, so the event accessors below never talk to the proxy
 			// themselves.
-			_scanProgressListenerBridgeContainer = new ListenerBridgeContainer<ScanProgressEventArgs, ScanProgressListener>(sensor, ((_interface.addScanProgressListener)), _interface.removeScanProgressListener);
+			_scanProgressListenerBridgeContainer = new ListenerBridgeContainer<ScanProgressEventArgs, ScanProgressListener>(sensor, _interface.addScanProgressListener, _interface.removeScanProgressListener);
 
-			_scanStateListenerBridgeContainer = new ListenerBridgeContainer<ScanStateChangeEventArgs, ScanStateListener>(sensor, (_interface.addScanStateListener), _interface.removeScanStateListener);
+			_scanStateListenerBridgeContainer = new ListenerBridgeContainer<ScanStateChangeEventArgs, ScanStateListener>(sensor, _interface.addScanStateListener, _interface.removeScanStateListener);
 
-			_scanDataListenerBridgeContainer = new ListenerBridgeContainer<ScanDataEventArgs, ScanDataListener>(sensor, ((_interface.addScanDataListener)), _interface.removeScanDataListener);
+			_scanDataListenerBridgeContainer = new ListenerBridgeContainer<ScanDataEventArgs, ScanDataListener>(sensor, _interface.addScanDataListener, _interface.removeScanDataListener);
 		}
 
 		/// <summary>

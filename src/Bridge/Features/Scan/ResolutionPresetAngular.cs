@@ -30,8 +30,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
             {
                 // Each preset reported by the device is translated through the map; a device value
                 // with no entry in the table is left to the map's own handling.
-                var presetList = ResolutionPresetProxy.listSupportedPresetTypes();
-                foreach (var p in presetList)
+                foreach (var p in ResolutionPresetProxy.listSupportedPresetTypes())
                 {
                     yield return PresetTypeMap.Map.MapValueToKey(p);
                 }
@@ -55,15 +54,13 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 
         bool IEquatable<IScanResolution>.Equals(IScanResolution other)
         {
-            {
-                // Type is compared first, which keeps preset-angular from equalling preset-speed
-                // with the same preset.
-                if (other == null || other.ResolutionType != this.ResolutionType) return false;
-                if (!(other is IResolutionPreset) ||
-                    (other as IResolutionPreset).PresetType != this.PresetType) return false;
-                // Remaining comparison is left to the angular base class.
-                return base.Equals(other);
-            }
+            // Type is compared first, which keeps preset-angular from equalling preset-speed
+            // with the same preset.
+            if (other == null || other.ResolutionType != this.ResolutionType) return false;
+            if (!(other is IResolutionPreset) ||
+                (other as IResolutionPreset).PresetType != this.PresetType) return false;
+            // Remaining comparison is left to the angular base class.
+            return base.Equals(other);
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
             get => TimeSpan.FromMilliseconds(ResolutionTimeBasedProxy.getTimeLimit());
             // The cast drops fractions, so 1.9 ms is sent as 1 ms, and spans longer than int
             // milliseconds, about 24.8 days, do not fit.
-            set => ResolutionTimeBasedProxy.setTimeLimit((int)(value.TotalMilliseconds));
+            set => ResolutionTimeBasedProxy.setTimeLimit((int)value.TotalMilliseconds);
         }
 
         public override TimeSpan TimeLimitMax =>

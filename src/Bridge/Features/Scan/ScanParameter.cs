@@ -261,8 +261,8 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 		/// </summary>
 		public void UpdateFromProxy()
 		{
-			var frame = Frame;
-			var resolution = Resolution;
+			_ = Frame;
+			_ = Resolution;
 		}
 
 		/// <summary>
@@ -279,7 +279,7 @@ namespace Brimeto.Brasatec.DriverProxy.Scanner.Bridge.Features.Scan
 			}
 		}
 
-		#region ScanResolutionTypeMap
+		#region ResolutionTypeMap
 
 		private class ResolutionTypeMap : MappingTable<ResolutionTypeMap, ResolutionType, ResolutionTypeProxy>
 		{
